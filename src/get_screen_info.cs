@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class get_screen_info : MonoBehaviour
+{
+	/// <summary>
+	/// Empty; kept so scene references to this component stay valid.
+	/// </summary>
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+/// <summary>
+/// Holds only settings fields and has no logic.
+/// </summary>
+public class load_files_gamestart_ZO : MonoBehaviour {
+public string current_date;
+public int autofire_on_INT ;
+public int buttons180_INT;
+public int autobuyammo_INT;
+public virtual void Main (){
+}
+}
