@@ -145,8 +145,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator RunMissionGenerator()
 	{
-		// Waits 0.15 s before building. GameObject.Find in SelectMissionType and BossMission
-		// depends on the map UI being in the scene.
+		// Waits 0.15 s before building.
 		yield return new WaitForSeconds (0.15f);
 		
 		GenerateDifficulty ();
@@ -372,7 +371,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 		}
 		
 		//assign mission type to text on map
-		location_label[location_ID] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + location_ID + "/Label").GetComponent<UILabel>();
+		location_label[location_ID] = locations[location_ID].transform.Find("Label").GetComponent<UILabel>();
 		switch(type_mission[location_ID])
 		{
 		case "ATTACK":
@@ -3445,9 +3444,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 				
 				type_mission[selected_boss_location] = "BOSS";	
 			
-			// Same single-digit path rule as in SelectMissionType. Locations 5 and 6 resolve to
-			// location_05 and location_06.
-			boss_label = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + selected_boss_location + "/Label").GetComponent<UILabel>();
+			boss_label = locations[selected_boss_location].transform.Find("Label").GetComponent<UILabel>();
 			boss_label.text = Language.Get("MAP_BOSSATTACK");
 			
 		}	

@@ -1,0 +1,6 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PlayerWeapons : MonoBehaviour {
+}
