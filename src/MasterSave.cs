@@ -2,29 +2,29 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Keeps the player's progress held in Stuff in PlayerPrefs: each array as a comma-joined string
-/// under its own name, all of them together under "data" (one "name=value" line each), and the
-/// chosen language under "current_language".
+/// Keeps the player's progress held in Stuff in PlayerPrefs: every array and the equipped gear
+/// under "data" (one "name=value" line each, values as they are), and the chosen language under
+/// "current_language".
 /// </summary>
 public static class MasterSave {
 
 	public static void Save() {
 		string data = "";
-		data += SaveLine("equip", Join(Stuff.equip));
-		data += SaveLine("weapon_ammo", Join(Stuff.weapon_ammo));
-		data += SaveLine("mg_player_array", Join(Stuff.mg_player_array));
-		data += SaveLine("mg_bin_array", Join(Stuff.mg_bin_array));
-		data += SaveLine("tech_inv", Join(Stuff.tech_inv));
-		data += SaveLine("tech_inv_check", Join(Stuff.tech_inv_check));
-		data += SaveLine("current_missions_infinite", Join(Stuff.current_missions_infinite));
-		data += SaveLine("random_difficulties_SAVED", Join(Stuff.random_difficulties_SAVED));
-		data += SaveLine("items_list", Join(Stuff.items_list));
-		data += SaveLine("items_check", Join(Stuff.items_check));
-		data += SaveLine("locked_slots", Join(Stuff.locked_slots));
-		data += SaveLine("loadout", Join(Stuff.loadout));
-		data += SaveLine("weapons_equipped", Join(Stuff.weapons_equipped));
-		data += SaveLine("armor_equipped", Stuff.armor_equipped);
-		data += SaveLine("helmet_equipped", Stuff.helmet_equipped);
+		data += "equip=" + string.Join(",", Stuff.equip) + "\n";
+		data += "weapon_ammo=" + string.Join(",", Stuff.weapon_ammo) + "\n";
+		data += "mg_player_array=" + string.Join(",", Stuff.mg_player_array) + "\n";
+		data += "mg_bin_array=" + string.Join(",", Stuff.mg_bin_array) + "\n";
+		data += "tech_inv=" + string.Join(",", Stuff.tech_inv) + "\n";
+		data += "tech_inv_check=" + string.Join(",", Stuff.tech_inv_check) + "\n";
+		data += "current_missions_infinite=" + string.Join(",", Stuff.current_missions_infinite) + "\n";
+		data += "random_difficulties_SAVED=" + string.Join(",", Stuff.random_difficulties_SAVED) + "\n";
+		data += "items_list=" + string.Join(",", Stuff.items_list) + "\n";
+		data += "items_check=" + string.Join(",", Stuff.items_check) + "\n";
+		data += "locked_slots=" + string.Join(",", Stuff.locked_slots) + "\n";
+		data += "loadout=" + string.Join(",", Stuff.loadout) + "\n";
+		data += "weapons_equipped=" + string.Join(",", Stuff.weapons_equipped) + "\n";
+		data += "armor_equipped=" + Stuff.armor_equipped + "\n";
+		data += "helmet_equipped=" + Stuff.helmet_equipped + "\n";
 		PlayerPrefs.SetString("data", data);
 
 		// An empty language means none was chosen yet; load_warmap then falls back to the device
@@ -34,27 +34,5 @@ public static class MasterSave {
 		}
 
 		PlayerPrefs.Save();
-	}
-
-	static string SaveLine(string key, string value) {
-		if (value == null) {
-			value = "";
-		}
-		PlayerPrefs.SetString(key, value);
-		return key + "=" + value + "\n";
-	}
-
-	static string Join(int[] values) {
-		if (values == null) {
-			return "";
-		}
-		return string.Join(",", values);
-	}
-
-	static string Join(string[] values) {
-		if (values == null) {
-			return "";
-		}
-		return string.Join(",", values);
 	}
 }

@@ -1,6 +1,8 @@
 // Test helper: builds the scene objects that scripts look up, as a Unity scene would, on a fresh engine.
 using System;
 using System.IO;
+using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -14,9 +16,21 @@ public abstract class Scene : IDisposable
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", saveDir);
 		EngineLoop.Reset();
 		PlayerPrefs.DeleteAll();
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewPlayer();
 		UnityEngine.Random.seed = 1;
 		Language.SwitchLanguage("EN");
+	}
+
+	/// Gives Stuff a new player's values: clears every field, then runs its static initializer again.
+	static void NewPlayer()
+	{
+		foreach (FieldInfo f in typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		DynamicMethod init = new DynamicMethod("NewPlayer", null, Type.EmptyTypes, typeof(Stuff).Module, true);
+		ILGenerator il = init.GetILGenerator();
+		il.Emit(OpCodes.Call, typeof(Stuff).TypeInitializer);
+		il.Emit(OpCodes.Ret);
+		init.Invoke(null, null);
 	}
 
 	public void Dispose()

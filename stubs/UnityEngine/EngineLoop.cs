@@ -18,6 +18,7 @@ namespace UnityEngine
 		}
 
 		internal static double time;
+		internal static int frame;
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Timer> invokes = new List<Timer>();
 		internal static readonly List<KeyValuePair<Object, double>> destroyQueue = new List<KeyValuePair<Object, double>>();
@@ -48,6 +49,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = dt * Time.timeScale;
 			time += Time.deltaTime;
+			frame++;
 			keysDown.Clear();
 			keysDown.UnionWith(keysNext);
 			keysNext.Clear();
@@ -69,7 +71,7 @@ namespace UnityEngine
 				if (t.owner.gameObject.activeInHierarchy) t.owner.Call(t.method);
 			}
 			foreach (Coroutine c in coroutines.ToList())
-				if (!c.done && c.Ready()) c.Step();
+				if (!c.done && c.steppedFrame != frame && c.Ready()) c.Step();
 			coroutines.RemoveAll(c => c.done);
 
 			foreach (KeyValuePair<Object, double> d in destroyQueue.Where(d => d.Value <= time).ToList())
@@ -110,7 +112,7 @@ namespace UnityEngine
 			keysDown.Clear(); keysNext.Clear(); Physics.ignored.Clear();
 			requestedLevel = pendingLevel = null;
 			LevelLoaded = null;
-			time = 0; Time.timeScale = 1f; Time.deltaTime = 0f;
+			time = 0; frame = 0; Time.timeScale = 1f; Time.deltaTime = 0f;
 			Application.loadedLevelName = "";
 			Screen.SetResolution(1280, 800, true);
 			PlayerPrefs.Forget();

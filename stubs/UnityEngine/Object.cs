@@ -94,7 +94,7 @@ namespace UnityEngine
 		}
 		internal bool awoken, started;
 
-		internal object Call(string method, object arg = null, bool withArg = false)
+		internal object Call(string method, object arg = null)
 		{
 			for (Type t = GetType(); t != null && t != typeof(Behaviour); t = t.BaseType)
 			{
@@ -102,17 +102,19 @@ namespace UnityEngine
 				{
 					if (m.Name != method) continue;
 					int n = m.GetParameters().Length;
-					if (n == 0) return Invoke(m, null, true);
-					if (n == 1) return Invoke(m, new object[] { arg }, true);
+					if (n == 0) return Invoke(m, null);
+					if (n == 1) return Invoke(m, new object[] { arg });
 				}
 			}
 			return null;
 		}
 		internal bool HasMethod(string method)
 		{
-			return GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null;
+			for (Type t = GetType(); t != null && t != typeof(Behaviour); t = t.BaseType)
+				if (t.GetMember(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Length > 0) return true;
+			return false;
 		}
-		object Invoke(MethodInfo m, object[] args, bool found)
+		object Invoke(MethodInfo m, object[] args)
 		{
 			try { return m.Invoke(this, args); }
 			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
@@ -156,6 +158,7 @@ namespace UnityEngine
 		internal readonly MonoBehaviour owner;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal bool done;
+		internal int steppedFrame;
 		object waitingOn;
 		double resumeAt;
 
@@ -171,6 +174,7 @@ namespace UnityEngine
 
 		internal void Step()
 		{
+			steppedFrame = EngineLoop.frame;
 			while (stack.Count > 0)
 			{
 				if (owner.destroyed || !owner.gameObject.activeInHierarchy) { done = true; return; }
