@@ -3,10 +3,11 @@ using UnityEngine;
 public class tapjoy_invokecheck : MonoBehaviour {
 
 	void Start () {
+		InvokeRepeating ("CheckTapjoy", 0.3f, 0.3f);
 	}
 	
 	/// <summary>
-	/// Grants a query only while no payout is in progress. This class never calls it.
+	/// Grants a query only while no payout is in progress.
 	/// </summary>
 	void CheckTapjoy () {
 		if (!Stuff.tapjoy_OFF_buffer)

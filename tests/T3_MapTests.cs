@@ -118,7 +118,7 @@ public class T3_MapTests : Scene
 		var tj = Awarder<tapjoy_awarder>("Tapjoy");
 		tj.not_chartboost_stuff = Obj("Tapjoy/Panel/MoneyRow");
 		Add<tapjoy_dontdestroy>("Tapjoy");
-		var check = Add<tapjoy_invokecheck>("Tapjoy");
+		Add<tapjoy_invokecheck>("Tapjoy");
 		tj.not_chartboost_stuff.SetActive(false);
 		Application.LoadLevel("war_map");
 		EngineLoop.Step();
@@ -127,8 +127,7 @@ public class T3_MapTests : Scene
 
 		Stuff.player_level = 4;
 		Stuff.tapjoy_award = 2;
-		check.SendMessage("CheckTapjoy");
-		EngineLoop.Run(0.4f);
+		EngineLoop.Run(0.7f);
 		Assert.Equal(new[] { 400, 2 }, Stuff.mg_player_array.Skip(10).Take(2));
 		Assert.Equal("0,0,0,0,15147,18787,0,8754,0,0,2789", Bin());
 		Assert.Contains("\nmg_bin_array=0,0,0,0,15147,18787,0,8754,0,0,2789\n", PlayerPrefs.GetString("data"));
@@ -139,7 +138,6 @@ public class T3_MapTests : Scene
 		Assert.False(Stuff.tapjoy_queried);
 
 		Stuff.tapjoy_award = 2; // a second award while the first is still held: no query, no pay
-		check.SendMessage("CheckTapjoy");
 		EngineLoop.Run(0.7f);
 		Assert.False(Stuff.tapjoy_queried);
 		Assert.Equal("0,0,0,0,15147,18787,0,8754,0,0,2789", Bin());

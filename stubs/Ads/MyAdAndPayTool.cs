@@ -15,9 +15,6 @@ public static class MyAdAndPayTool
 	public static void ShowVideo(AdShowType type, Action onFinished, Action onFailed = null)
 	{
 		Debug.Log("Video ad " + type + ": no ad service, reported as watched");
-		if (onFinished != null)
-		{
-			onFinished();
-		}
+		onFinished();
 	}
 }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Texts come from Resources/Languages/&lt;CODE&gt;.txt, one <c>KEY=text</c> line each (a literal
-/// \n in a text is a line break). A key missing from the current language falls back to English,
-/// and a key missing from English gives the key itself.
+/// Texts come from Resources/Languages/&lt;CODE&gt;.txt, one <c>KEY=text</c> line each. A key
+/// missing from the current language falls back to English, and a key missing from English gives
+/// the key itself.
 /// </summary>
 public static class Language
 {
@@ -22,7 +22,7 @@ public static class Language
 	public static void SwitchLanguage(string code)
 	{
 		LanguageCode language;
-		if (!TryParseCode(code, out language))
+		if (!Enum.TryParse(code, true, out language))
 		{
 			Debug.Log("Language: unknown code '" + code + "', using EN");
 			language = LanguageCode.EN;
@@ -38,10 +38,6 @@ public static class Language
 
 	public static string Get(string key)
 	{
-		if (key == null)
-		{
-			return null;
-		}
 		string text;
 		if (currentTexts != null && currentTexts.TryGetValue(key, out text))
 		{
@@ -58,48 +54,23 @@ public static class Language
 		return key;
 	}
 
-	private static bool TryParseCode(string code, out LanguageCode language)
-	{
-		language = LanguageCode.EN;
-		if (string.IsNullOrEmpty(code))
-		{
-			return false;
-		}
-		code = code.Trim();
-		foreach (string name in Enum.GetNames(typeof(LanguageCode)))
-		{
-			if (string.Equals(name, code, StringComparison.OrdinalIgnoreCase))
-			{
-				language = (LanguageCode)Enum.Parse(typeof(LanguageCode), name);
-				return true;
-			}
-		}
-		return false;
-	}
-
 	/// <summary>The texts of Resources/Languages/&lt;CODE&gt;.txt, or null when there is no such file.</summary>
 	private static Dictionary<string, string> Load(LanguageCode language)
 	{
 		TextAsset asset = Resources.Load("Languages/" + language) as TextAsset;
-		if (asset == null || asset.text == null)
+		if (asset == null)
 		{
 			return null;
 		}
 		var texts = new Dictionary<string, string>();
 		foreach (string rawLine in asset.text.Split('\n'))
 		{
-			string line = rawLine.TrimEnd('\r').TrimStart('\uFEFF');
+			string line = rawLine.TrimEnd('\r');
 			int equals = line.IndexOf('=');
-			if (equals <= 0)
+			if (equals > 0)
 			{
-				continue;
+				texts[line.Substring(0, equals)] = line.Substring(equals + 1);
 			}
-			string key = line.Substring(0, equals).Trim();
-			if (key.Length == 0 || key.StartsWith("#"))
-			{
-				continue;
-			}
-			texts[key] = line.Substring(equals + 1).Replace("\\n", "\n");
 		}
 		return texts;
 	}

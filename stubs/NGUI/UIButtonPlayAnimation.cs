@@ -6,20 +6,8 @@ public class UIButtonPlayAnimation : MonoBehaviour
 	public Animation target;
 	public string clipName;
 
-	/// <summary>Plays clipName on target (its default clip when clipName is empty); does nothing without a target.</summary>
 	public void OnClick02()
 	{
-		if (target == null)
-		{
-			return;
-		}
-		if (string.IsNullOrEmpty(clipName))
-		{
-			target.Play();
-		}
-		else
-		{
-			target.Play(clipName);
-		}
+		target.Play(clipName);
 	}
 }

@@ -31,7 +31,6 @@ namespace UnityEngine
 		public bool isPlaying { get { return playing != null; } }
 		public bool Play() { return Play(""); }
 		public bool Play(string animation) { playing = animation; return true; }
-		public bool IsPlaying(string name) { return playing == name; }
 	}
 
 	public struct AnimatorStateInfo
@@ -114,8 +113,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Vector3 point;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
@@ -123,10 +120,9 @@ namespace UnityEngine
 	{
 		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 		internal static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
+		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
 		{
 			if (ignore) { ignored.Add((layer1, layer2)); ignored.Add((layer2, layer1)); }
-			else { ignored.Remove((layer1, layer2)); ignored.Remove((layer2, layer1)); }
 		}
 		public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return ignored.Contains((layer1, layer2)); }
 
@@ -143,7 +139,7 @@ namespace UnityEngine
 				Vector3 p = g.transform.position, s = g.transform.lossyScale;
 				float near = 0f, far = float.MaxValue;
 				if (!Slab(origin.x, d.x, p.x, s.x, ref near, ref far) || !Slab(origin.y, d.y, p.y, s.y, ref near, ref far) || !Slab(origin.z, d.z, p.z, s.z, ref near, ref far)) continue;
-				if (near < best) { best = near; hitInfo = new RaycastHit { collider = c, distance = near, point = origin + d * near }; }
+				if (near < best) { best = near; hitInfo = new RaycastHit { collider = c }; }
 			}
 			return hitInfo.collider != null;
 		}

@@ -5,10 +5,9 @@ namespace UnityScript.Lang
 {
 	public static class UnityBuiltins
 	{
-		/// <summary>The whole number in value; throws FormatException when it holds none.</summary>
 		public static int parseInt(string value)
 		{
-			return int.Parse(value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
+			return int.Parse(value, CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -47,10 +47,6 @@ public class iTween : MonoBehaviour
 	/// <summary>A table of name/value pairs: Hash("time", 3, "delay", 1).</summary>
 	public static Hashtable Hash(params object[] args)
 	{
-		if (args == null || args.Length % 2 != 0)
-		{
-			throw new ArgumentException("iTween.Hash needs name/value pairs");
-		}
 		var table = new Hashtable();
 		for (int i = 0; i < args.Length; i += 2)
 		{
@@ -63,39 +59,26 @@ public class iTween : MonoBehaviour
 	public static void ScaleTo(GameObject target, Hashtable args)
 	{
 		iTween tween = Launch(target, Kind.Scale, args);
-		if (tween != null)
-		{
-			tween.scaleTo = (Vector3)Arg(args, "scale");
-		}
+		tween.scaleTo = (Vector3)args["scale"];
 	}
 
 	/// <summary>Tweens the alpha of the target's renderer material colour to args["alpha"].</summary>
 	public static void FadeTo(GameObject target, Hashtable args)
 	{
 		iTween tween = Launch(target, Kind.Fade, args);
-		if (tween != null)
-		{
-			tween.alphaTo = Convert.ToSingle(Arg(args, "alpha"));
-		}
+		tween.alphaTo = Convert.ToSingle(args["alpha"]);
 	}
 
 	/// <summary>Tweens the volume and pitch of the target's AudioSource over time seconds.</summary>
 	public static void AudioTo(GameObject target, float volume, float pitch, float time)
 	{
 		iTween tween = Launch(target, Kind.Audio, Hash("time", time));
-		if (tween != null)
-		{
-			tween.volumeTo = volume;
-			tween.pitchTo = pitch;
-		}
+		tween.volumeTo = volume;
+		tween.pitchTo = pitch;
 	}
 
 	private static iTween Launch(GameObject target, Kind kind, Hashtable args)
 	{
-		if (target == null)
-		{
-			return null;
-		}
 		foreach (iTween running in target.GetComponents<iTween>())
 		{
 			if (running.kind == kind && !running.stopped)
@@ -106,43 +89,19 @@ public class iTween : MonoBehaviour
 		}
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
-		object value = Arg(args, "time");
-		if (value != null)
+		if (args["time"] != null)
 		{
-			tween.time = Convert.ToSingle(value);
+			tween.time = Convert.ToSingle(args["time"]);
 		}
-		value = Arg(args, "delay");
-		if (value != null)
+		if (args["delay"] != null)
 		{
-			tween.delay = Convert.ToSingle(value);
+			tween.delay = Convert.ToSingle(args["delay"]);
 		}
-		value = Arg(args, "easetype");
-		if (value is EaseType)
+		if (args["easetype"] != null)
 		{
-			tween.ease = (EaseType)value;
-		}
-		else if (value != null)
-		{
-			tween.ease = (EaseType)Enum.Parse(typeof(EaseType), value.ToString(), true);
+			tween.ease = (EaseType)args["easetype"];
 		}
 		return tween;
-	}
-
-	/// <summary>The value of a name in the table, matching the name without regard to case; null when absent.</summary>
-	private static object Arg(Hashtable args, string name)
-	{
-		if (args == null)
-		{
-			return null;
-		}
-		foreach (DictionaryEntry entry in args)
-		{
-			if (string.Equals(Convert.ToString(entry.Key), name, StringComparison.OrdinalIgnoreCase))
-			{
-				return entry.Value;
-			}
-		}
-		return null;
 	}
 
 	void Update()
