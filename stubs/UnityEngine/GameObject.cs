@@ -38,20 +38,20 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			if (selfActive == value) return;
-			List<Behaviour> before = Behaviours(true);
+			List<Behaviour> before = ActiveBehaviours();
 			selfActive = value;
 			Changed(before);
 		}
 		public void SetActiveRecursively(bool state)
 		{
-			List<Behaviour> before = Behaviours(true);
+			List<Behaviour> before = ActiveBehaviours();
 			foreach (GameObject g in Tree()) g.selfActive = state;
 			Changed(before);
 		}
 		/// Calls Awake/OnEnable on behaviours that became active, OnDisable on those that stopped.
 		void Changed(List<Behaviour> before)
 		{
-			List<Behaviour> after = Behaviours(true);
+			List<Behaviour> after = ActiveBehaviours();
 			foreach (Behaviour b in before.Except(after)) if (b.enabled && b.awoken) b.Call("OnDisable");
 			foreach (Behaviour b in after.Except(before))
 			{
@@ -59,9 +59,9 @@ namespace UnityEngine
 				else if (b.enabled) b.Call("OnEnable");
 			}
 		}
-		internal List<Behaviour> Behaviours(bool activeOnly)
+		List<Behaviour> ActiveBehaviours()
 		{
-			return Tree().Where(g => !activeOnly || g.activeInHierarchy).SelectMany(g => g.components.OfType<Behaviour>()).ToList();
+			return Tree().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Behaviour>()).ToList();
 		}
 		internal IEnumerable<GameObject> Tree()
 		{
@@ -71,7 +71,7 @@ namespace UnityEngine
 		}
 		internal void WakeTree()
 		{
-			foreach (Behaviour b in Behaviours(true)) if (!b.destroyed) b.Wake();
+			foreach (Behaviour b in ActiveBehaviours()) if (!b.destroyed) b.Wake();
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
