@@ -95,6 +95,8 @@ public class restore_code_splitter : MonoBehaviour {
 				Stuff.mg_player_array[0] = 1000000;				
 				break;
 			}
+			// xp_check reads XP back from equip[1], so it follows the rank.
+			Stuff.equip[1] = (Stuff.mg_player_array[0] + 1287) * 3;
 			
 			//money codes
 			Stuff.mg_player_array[10] = int.Parse(code_array[2]);

@@ -52,9 +52,18 @@ public class T3_MapTests : Scene
 		EngineLoop.Run(0.1f);
 		Directory.Delete(dir, true);
 		Assert.Equal(code, Stuff.loaded_code);
+		GameObject bar = Obj("xp");
+		Label("xp/Label_level"); Add<UISlider>("xp/Progress_Bar"); Label("xp/Label_xp");
+		bar.SetActive(false);
+		bar.AddComponent<xp_check>().max_star = Obj("star");
+		bar.SetActive(true);
 
 		Add<restore_code_splitter>("Restore/Button_ok").SendMessage("OnClick");
+		Assert.True(Stuff.code_restore_done && Stuff.recheck_locations);
+		EngineLoop.Step(); // the XP bar refreshes after the restore
 		Assert.Equal(23100, Stuff.mg_player_array[0]);
+		Assert.Equal(10, Stuff.player_level);
+		Assert.Equal(": 10", Label("xp/Label_level").text);
 		Assert.Equal(new[] { 500, 12 }, Stuff.mg_player_array.Skip(10).Take(2));
 		Assert.Equal(new[] { 15003, 19487, 0, 8826, 0, 0, 2919 }, Stuff.mg_bin_array.Skip(4));
 		Assert.Equal(new[] { 60, 80, 32, 0, 0, 0, 40, 0, 0, 0, 250, 0, 0, 0, 0, 0, 0 }, Stuff.weapon_ammo.Take(17));
@@ -65,7 +74,6 @@ public class T3_MapTests : Scene
 		Assert.Equal(new[] { 8607, 0, 0, 0, 0, 0, 0, 2869, 250265739, 0 }, Stuff.tech_inv_check);
 		Assert.Equal(new[] { 20, 20 }, new[] { Stuff.mg_player_array[12], Stuff.mg_player_array[16] });
 		Assert.All(Stuff.current_missions_infinite, m => Assert.Equal(2, m));
-		Assert.True(Stuff.code_restore_done && Stuff.recheck_locations);
 	}
 
 	[Fact]
