@@ -173,7 +173,11 @@ public class Zombie_Spawn : MonoBehaviour
 				for (int i = 0; i < Stuff.zombie_prespawn_amount; i++)
 				{
 					Debug.Log("Pre Spawn Zombie " + i);
-					prespawn_point_select = (int)UnityEngine.Random.Range(0, zombie_count.random_position_totalsize);
+					// Drawn again until the position is switched on; more than two are, as counted above.
+					do
+					{
+						prespawn_point_select = (int)UnityEngine.Random.Range(0, zombie_count.random_position_totalsize);
+					} while (!zombie_count.random_position_switch[prespawn_point_select]);
 					// Only the first four enemy slots, 0 to 3, are used for prespawn.
 					enemy_select = (int)UnityEngine.Random.Range(0, 4);
 					Quaternion rotation = Quaternion.Euler(0, (int)UnityEngine.Random.Range(0, 360), 0);

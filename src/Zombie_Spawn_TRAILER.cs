@@ -47,6 +47,9 @@ public class Zombie_Spawn_TRAILER : MonoBehaviour
 	public virtual void Start()
 	{
 
+		// One slot per name in zombie_array, whatever size the fields start with.
+		enemy = new GameObject[zombie_array.Length];
+		enemy_navmesh = new NavMeshAgent[zombie_array.Length];
 		for (int i = 0; i < zombie_array.Length; i++)
 		{
 			// Loads by name from Resources; the slot index follows zombie_array's order.
@@ -70,8 +73,8 @@ public class Zombie_Spawn_TRAILER : MonoBehaviour
 	{
 		if (Input.GetKeyDown("z"))
 		{
-			// Each press moves the spawn window two types up the list.
-			zombie_range += 2;
+			// Each press moves the spawn window two types up the list, stopping at the last four.
+			zombie_range = Mathf.Min(zombie_range + 2, enemy.Length - 4);
 		}
 		if (Input.GetKeyDown("q"))
 		{

@@ -11,17 +11,30 @@ public class restore_code_splitter : MonoBehaviour {
 	private int current_mission_select;
 	
 	/// <summary>
-	/// Does nothing when no code has been entered. Any other text is split on single spaces, so a
-	/// double space creates an empty field and shifts every later index.
+	/// Does nothing when no code has been entered, nor for a code of this version that lacks a
+	/// field or has a number that does not parse. Runs of spaces count as one.
 	/// </summary>
 	void OnClick(){
 		if (Stuff.loaded_code != string.Empty) {
 			
 			//now split input info code
-			code_array = Stuff.loaded_code.Split (' ');
-			SplitCode();
+			code_array = Stuff.loaded_code.Split (new char[] {' '}, System.StringSplitOptions.RemoveEmptyEntries);
+			if (code_array.Length > 0 && (code_array[0] != "15" || IsWholeCode()))
+				SplitCode();
 				
 		}
+	}
+	
+	/// <summary>
+	/// True when the code has every field SplitCode reads and each of its numbers parses.
+	/// </summary>
+	bool IsWholeCode(){
+		int number;
+		if (code_array.Length < 86) return false;
+		foreach (int i in new int[] {2, 3, 4, 5, 6, 7, 70, 71, 72, 73, 74, 75, 76, 77, 85}) {
+			if (!int.TryParse(code_array[i], out number)) return false;
+		}
+		return true;
 	}
 	
 	/// <summary>
@@ -100,9 +113,8 @@ public class restore_code_splitter : MonoBehaviour {
 			
 			//money codes
 			Stuff.mg_player_array[10] = int.Parse(code_array[2]);
-			// Fields 2 to 7 are copied as given, with no cross-check between them. int.Parse
-			// throws on a missing or non-numeric field, which abandons the rest of the restore and
-			// skips the completion flags.
+			// Fields 2 to 7 are copied as given, with no cross-check between them. OnClick has
+			// already checked that every field is there and every number parses.
 			Stuff.mg_bin_array[4] = int.Parse(code_array[4]);
 			Stuff.mg_bin_array[5] = int.Parse(code_array[6]);
 			
@@ -533,15 +545,14 @@ public class restore_code_splitter : MonoBehaviour {
 			current_mission_select = int.Parse(code_array[85]);
 			Stuff.mg_player_array[12] = current_mission_select;
 			Stuff.mg_player_array[16] = current_mission_select;
-			// current_mission_select / 7 is integer division, done before RoundToInt. So 20 gives
-			// 2, not 3.
-			Stuff.current_missions_infinite[0] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[1] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[2] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[3] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[4] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[5] = Mathf.RoundToInt(current_mission_select/7);
-			Stuff.current_missions_infinite[6] = Mathf.RoundToInt(current_mission_select/7);
+			// current_mission_select / 7, rounded: 20 gives 3.
+			Stuff.current_missions_infinite[0] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[1] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[2] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[3] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[4] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[5] = Mathf.RoundToInt(current_mission_select/7f);
+			Stuff.current_missions_infinite[6] = Mathf.RoundToInt(current_mission_select/7f);
 		}
 		
 		

@@ -67,6 +67,7 @@ public class tapjoy_awarder : MonoBehaviour {
 			
 			printed_amnt = Stuff.chartboost_reward_amt;
 			Stuff.chartboost_reward_amt = 0;
+			MasterSave.Save();
 			not_chartboost_stuff.SetActive(false);
 			gold_ammount.text = "" + printed_amnt;
 			tapjoy_panel.transform.localPosition = new Vector3(0, 0, -20);

@@ -38,8 +38,8 @@ public class zombie_projectile : MonoBehaviour
         Destroy(gameObject);
     }
 
-    // Update is called once per frame
-    public virtual void  Update()
+    // FixedUpdate is called once per physics step, so the force does not follow the frame rate
+    public virtual void  FixedUpdate()
     {
 
         if (use_gravity)

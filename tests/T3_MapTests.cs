@@ -73,11 +73,11 @@ public class T3_MapTests : Scene
 		Assert.Equal(new[] { 3, 0, 0, 0, 0, 0, 0, 1, 87231, 0 }, Stuff.tech_inv);
 		Assert.Equal(new[] { 8607, 0, 0, 0, 0, 0, 0, 2869, 250265739, 0 }, Stuff.tech_inv_check);
 		Assert.Equal(new[] { 20, 20 }, new[] { Stuff.mg_player_array[12], Stuff.mg_player_array[16] });
-		Assert.All(Stuff.current_missions_infinite, m => Assert.Equal(2, m));
+		Assert.All(Stuff.current_missions_infinite, m => Assert.Equal(3, m)); // 20 / 7 rounded
 	}
 
 	[Fact]
-	public void RestoreStopsOnBadNumberAndSkipsOtherVersions()
+	public void RestoreTakesDoubleSpacesLeavesBrokenCodesAloneAndSkipsOtherVersions()
 	{
 		GameObject ok = Obj("Restore/Button_ok");
 		ok.AddComponent<restore_code_splitter>();
@@ -86,24 +86,31 @@ public class T3_MapTests : Scene
 
 		string[] f = CodeFields();
 		f[2] = "5O0";
-		Stuff.loaded_code = string.Join(" ", f);
-		Assert.Throws<FormatException>(() => ok.SendMessage("OnClick"));
-		Assert.Equal(23100, Stuff.mg_player_array[0]); // the field before the bad one is in
-		Assert.Equal(0, Stuff.mg_player_array[10]);
-		Assert.Equal(11547, Stuff.mg_bin_array[4]);
-		Assert.Equal("000", Stuff.weapons_equipped[0]);
-		Assert.False(Stuff.code_restore_done || Stuff.recheck_locations);
+		foreach (string broken in new[] { string.Join(" ", f), string.Join(" ", CodeFields().Take(80)) })
+		{
+			Stuff.loaded_code = broken;
+			ok.SendMessage("OnClick"); // a mistyped or short code changes nothing
+			Assert.Equal(0, Stuff.mg_player_array[0]);
+			Assert.Equal(11547, Stuff.mg_bin_array[4]);
+			Assert.Equal("000", Stuff.weapons_equipped[0]);
+			Assert.False(Stuff.code_restore_done || Stuff.recheck_locations);
+		}
 
 		f = CodeFields();
 		f[0] = "14";
 		f[1] = "9";
 		Stuff.loaded_code = string.Join(" ", f);
 		ok.SendMessage("OnClick");
-		Assert.Equal(23100, Stuff.mg_player_array[0]);
+		Assert.Equal(0, Stuff.mg_player_array[0]);
 		Assert.Equal(0, Stuff.mg_player_array[10]);
 		Assert.Equal(0, Stuff.tech_inv[0]);
 		// The completion flags are set for a code of another version too (restore_code_splitter's own rule).
 		Assert.True(Stuff.code_restore_done && Stuff.recheck_locations);
+
+		Stuff.loaded_code = string.Join("  ", CodeFields()); // double spaces
+		ok.SendMessage("OnClick");
+		Assert.Equal(new[] { 23100, 500 }, new[] { Stuff.mg_player_array[0], Stuff.mg_player_array[10] });
+		Assert.Equal(new[] { 3, 20 }, new[] { Stuff.tech_inv[0], Stuff.mg_player_array[12] });
 	}
 
 	static T Awarder<T>(string root) where T : Component

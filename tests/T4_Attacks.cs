@@ -59,13 +59,13 @@ public class T4_Attacks : T4_Scene
 		}
 		zombie_projectile hit = Shot("spit", 5), miss = Shot("spit2", 0);
 		AttackFireball_enemy fireball = Add<AttackFireball_enemy>("fireball");
-		EngineLoop.Step();
+		EngineLoop.Step(0.02f); // one physics step
 		Assert.Equal(-0.1962f, hit.rigidbody.velocity.y, 4);
 		Stuff.slowmo_grenade_on = true;
-		EngineLoop.Step();
+		EngineLoop.Step(0.02f);
 		Assert.Equal(-0.1962f * 1.2f, hit.rigidbody.velocity.y, 4);
 		hit.SendMessage("OnTriggerEnter", Add<Collider>("wall"));
-		EngineLoop.Step();
+		EngineLoop.Step(0.06f);
 		Assert.True(hit.gameObject == null);
 		Assert.Equal(new Vector3(5, 1, 0), T4_Probe.made.Single().transform.position);
 		EngineLoop.Run(0.9f);
@@ -77,6 +77,16 @@ public class T4_Attacks : T4_Scene
 		EngineLoop.Run(0.2f);
 		Assert.True(miss.gameObject == null);
 		Assert.Single(T4_Probe.made);
+	}
+
+	[Fact]
+	public void Projectile_gravity_comes_per_physics_step_whatever_the_frame_rate()
+	{
+		zombie_projectile p = Add<zombie_projectile>("spit");
+		p.gameObject.AddComponent<Rigidbody>();
+		p.use_gravity = true;
+		EngineLoop.Run(0.2f, 1f / 60f);
+		Assert.Equal(-9.81f * 0.2f, p.rigidbody.velocity.y, 3);
 	}
 
 	[Theory]

@@ -185,7 +185,6 @@ public class T4_Spawn : T4_Scene
 		Zombie_Count count = Add<Zombie_Count>("_SuperSpawner");
 		Zombie_Spawn_TRAILER t = Add<Zombie_Spawn_TRAILER>("Trailer");
 		foreach (string n in t.zombie_array) EngineLoop.Register(n, Prefab(n));
-		t.enemy = new GameObject[29]; t.enemy_navmesh = new NavMeshAgent[29];
 		for (int i = 0; i < 6; i++)
 		{
 			t.spawn_point[i] = Obj("Spot" + i);
@@ -210,5 +209,8 @@ public class T4_Spawn : T4_Scene
 			EngineLoop.Press(key.Item1); EngineLoop.Step();
 			Assert.Equal(key.Item2, count.speed_type);
 		}
+		for (int i = 0; i < 14; i++) { EngineLoop.Press("z"); EngineLoop.Step(); } // past the end of the list
+		EngineLoop.Run(1.5f, 0.25f);
+		Assert.InRange(int.Parse(Made.Last().name.Substring(7, 2)), 25, 28);
 	}
 }

@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine: the host's frame loop (not Unity API). It runs Start, Update, Invoke timers,
-// coroutines and pending destroys each frame, presses keys, ends a scene on LoadLevel and resets the engine.
+// Stand-in for the Unity engine: the host's frame loop (not Unity API). It runs Start, FixedUpdate (every 0.02 s of
+// game time, the physics step), Update, Invoke timers, coroutines and pending destroys each frame, presses keys,
+// ends a scene on LoadLevel and resets the engine.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace UnityEngine
 			internal Timer(MonoBehaviour owner, string method, float delay, float repeat) { this.owner = owner; this.method = method; this.repeat = repeat; due = time + delay; }
 		}
 
-		internal static double time;
+		internal static double time, fixedTime;
 		internal static int frame;
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Timer> invokes = new List<Timer>();
@@ -61,6 +62,9 @@ namespace UnityEngine
 				b.started = true;
 				if (b.Call("Start") is System.Collections.IEnumerator routine && b is MonoBehaviour mb) mb.StartCoroutine(routine);
 			}
+			for (; fixedTime + 0.02 <= time + 1e-6; fixedTime += 0.02)
+				foreach (Behaviour b in live)
+					if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) b.Call("FixedUpdate");
 			foreach (Behaviour b in live)
 				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) b.Call("Update");
 
@@ -112,7 +116,7 @@ namespace UnityEngine
 			keysDown.Clear(); keysNext.Clear(); Physics.ignored.Clear();
 			requestedLevel = pendingLevel = null;
 			LevelLoaded = null;
-			time = 0; frame = 0; Time.timeScale = 1f; Time.deltaTime = 0f;
+			time = fixedTime = 0; frame = 0; Time.timeScale = 1f; Time.deltaTime = 0f;
 			Application.loadedLevelName = "";
 			Screen.SetResolution(1280, 800, true);
 			PlayerPrefs.Forget();
