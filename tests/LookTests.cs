@@ -1,8 +1,8 @@
-// J27 level look: flashlight, lightmaps, far objects hidden, GUI camera size, load bar, menu sprite.
+// Level look: flashlight, lightmaps, far objects hidden, GUI camera size, load bar, menu sprite.
 using UnityEngine;
 using Xunit;
 
-public class T4_Look : T4_Scene
+public class LookTests : ProbeScene
 {
 	[Theory]
 	[InlineData(false)]

@@ -1,4 +1,4 @@
-// T3: loadout window, restore code, offer payouts, social panels, ads and the back key (J15-J20), then the
+// Loadout window, restore code, offer payouts, social panels, ads and the back key, then the
 // restore-code and ad-counter rules.
 using System;
 using System.IO;
@@ -6,10 +6,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class T3_MapTests : Scene
+public class MapTests : Scene
 {
 	[Fact]
-	public void J15_ResetClosesWindowsAndSaveKeepsProgress()
+	public void ResetClosesWindowsAndSaveKeepsProgress()
 	{
 		var inv = Add<loadout_switch_inventory_ZO>("Loadout");
 		GameObject[] w = new[] { "Inventory", "Guns", "Armor", "Helmets", "Tech" }
@@ -42,7 +42,7 @@ public class T3_MapTests : Scene
 	}
 
 	[Fact]
-	public void J16_CodeFileRestoresProgress()
+	public void CodeFileRestoresProgress()
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "t3-code-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
@@ -127,7 +127,7 @@ public class T3_MapTests : Scene
 	static string Bin() { return string.Join(",", Stuff.mg_bin_array); }
 
 	[Fact]
-	public void J17_OfferAwardPaidOnceIntoGemsAndMoney()
+	public void OfferAwardPaidOnceIntoGemsAndMoney()
 	{
 		Obj("Map");
 		var tj = Awarder<tapjoy_awarder>("Tapjoy");
@@ -180,7 +180,7 @@ public class T3_MapTests : Scene
 	}
 
 	[Fact]
-	public void J18_SocialPanelsFollowTheFlags()
+	public void SocialPanelsFollowTheFlags()
 	{
 		var fb = Add<facebook_button_update>("Facebook");
 		fb.facebook_panel_buttontext = Label("Facebook/Panel/Button");
@@ -250,7 +250,7 @@ public class T3_MapTests : Scene
 	}
 
 	[Fact]
-	public void J19_AdEveryOtherLoadAndHouseAds()
+	public void AdEveryOtherLoadAndHouseAds()
 	{
 		Stuff.mg_player_array[0] = 1100;
 		Stuff.mg_player_array[12] = 20;
@@ -289,7 +289,7 @@ public class T3_MapTests : Scene
 	}
 
 	[Fact]
-	public void J20_EscapeOpensExitPanelOrPauses()
+	public void EscapeOpensExitPanelOrPauses()
 	{
 		var exit = Add<menu_exit_game>("Map/Exit");
 		exit.panel_exit = Obj("Map/Panel_exit/Label").transform.parent.gameObject;

@@ -1,10 +1,10 @@
-// J6 mission generation, J7 shown missions, and the rule: difficulty presets by level.
+// Mission generation, shown missions, and the rule: difficulty presets by level.
 using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class T1_MissionTests : Scene
+public class MissionTests : Scene
 {
 	const string Grid = "UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/";
 	static readonly Color32 White = new Color32(255, 255, 255, 255), Orange = new Color32(255, 129, 15, 255), Red = new Color32(255, 20, 20, 255);
@@ -49,7 +49,7 @@ public class T1_MissionTests : Scene
 	}
 
 	[Fact]
-	public void J6_mission_generation()
+	public void Mission_generation()
 	{
 		_Mission_Generator_ZO mg = Map();
 		EngineLoop.Run(0.3f);
@@ -105,7 +105,7 @@ public class T1_MissionTests : Scene
 	}
 
 	[Fact]
-	public void J7_shown_missions()
+	public void Shown_missions()
 	{
 		Stuff.player_level = 5;
 		Stuff.mg_player_array[0] = 5000;
@@ -142,7 +142,7 @@ public class T1_MissionTests : Scene
 	}
 
 	[Fact]
-	public void Rule_difficulty_presets_by_level()
+	public void Difficulty_presets_by_level()
 	{
 		_Mission_Generator_ZO mg = Map();
 		Color[] tint = { White, Orange, Red };

@@ -1,9 +1,9 @@
-// Tests for jobs J8-J14: XP bar, level-up, store navigation, equipment view, video unlock, timed gifts, mission start.
+// XP bar, level-up, store navigation, equipment view, video unlock, timed gifts and mission start.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class T2_J8_XpBar : Scene
+public class XpBarTests : Scene
 {
 	[Fact]
 	public void LevelLabelsBarAndMaxStarRefreshedAfterRestore()
@@ -32,7 +32,7 @@ public class T2_J8_XpBar : Scene
 	}
 }
 
-public class T2_J9_LevelUp : Scene
+public class LevelUpTests : Scene
 {
 	[Fact]
 	public void StoreScrollsToTheNewArmourItem()
@@ -107,7 +107,7 @@ public class T2_J9_LevelUp : Scene
 	}
 }
 
-public class T2_J10_StoreNavigation : Scene
+public class StoreNavigationTests : Scene
 {
 	readonly Dictionary<string, GameObject> at = new Dictionary<string, GameObject>();
 	GameObject G(string p) { return at[p] = Obj("UI_Root/Camera/Anchor/Window_Root/" + p); }
@@ -182,7 +182,7 @@ public class T2_J10_StoreNavigation : Scene
 	}
 }
 
-public class T2_J11_EquipmentView : Scene
+public class EquipmentViewTests : Scene
 {
 	[Fact]
 	public void ItemUnderPointerFillsTheView()
@@ -230,7 +230,7 @@ public class T2_J11_EquipmentView : Scene
 	}
 }
 
-public class T2_J12_VideoUnlock : Scene
+public class VideoUnlockTests : Scene
 {
 	[Fact]
 	public void SlotOfferVideoUnlocksUpgradesSavesAndCloses()
@@ -275,7 +275,7 @@ public class T2_J12_VideoUnlock : Scene
 	}
 }
 
-public class T2_J13_TimedGifts : Scene
+public class TimedGiftTests : Scene
 {
 	[Fact]
 	public void ThreeVideosGiveMoneyGoldThenKitsWithCountdown()
@@ -301,7 +301,7 @@ public class T2_J13_TimedGifts : Scene
 		Assert.Equal("1:00", timer.time.text);
 		EngineLoop.Run(2.05f);
 		Assert.Equal("0:58", timer.time.text);
-		Assert.Equal(58, PlayerPrefs.GetInt("CurTimeGiftResidueTime"));
+		Assert.Equal(58, PlayerPrefs.GetInt(ButtonTimeGift.CurTimeGiftResidueTime));
 
 		button.SendMessage("OnClick");
 		Assert.Equal(5000, Stuff.mg_player_array[10]);
@@ -325,14 +325,14 @@ public class T2_J13_TimedGifts : Scene
 		Assert.Equal(2, Stuff.equip[5]); Assert.Equal(50, Stuff.equip[25]);
 		Assert.Equal(new Vector3(0, 0, -30), v.panel_getAidKitAndGrenade.localPosition);
 		Assert.False(button.activeSelf);
-		Assert.Equal(4, PlayerPrefs.GetInt("TimeGiftIndex"));
+		Assert.Equal(4, PlayerPrefs.GetInt(ButtonTimeGift.TimeGiftIndex));
 		Assert.Contains("mg_bin_array=0,0,0,0,56547,50987,0,8802,0,0,2893", PlayerPrefs.GetString("data"));
 
 		Assert.Equal(Vector3.zero, Add<ButtonTimeGift>("next_scene/Button_timegift").transform.localScale);
 	}
 }
 
-public class T2_J14_MissionStart : Scene
+public class MissionStartTests : Scene
 {
 	const string M = "UI_Root/Camera/Anchor/Window_Root/Panel_mission/";
 

@@ -1,13 +1,13 @@
-// T3: the tutorial (J21), from the start, driven by the player's actions each step waits for.
+// The tutorial, from the start, driven by the player's actions each step waits for.
 using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class T3_TutorialTest : Scene
+public class TutorialTest : Scene
 {
 	[Fact]
-	public void J21_TutorialStepsFollowThePlayersActions()
+	public void TutorialStepsFollowThePlayersActions()
 	{
 		var ph = Add<PlayerHealth>("Player");
 		GameObject player = ph.gameObject;

@@ -1,8 +1,8 @@
-// Rule tests: XP band edges, the mission decline check with unlisted ids, gun star steps past 5mi.
+// Rules: XP band edges, the mission decline check with unlisted ids, gun star steps past 5mi.
 using UnityEngine;
 using Xunit;
 
-public class T2_XpBandEdges : Scene
+public class XpBandEdges : Scene
 {
 	[Fact]
 	public void EachEdgeStartsTheNextBandFromAnEmptyBar()
@@ -28,7 +28,7 @@ public class T2_XpBandEdges : Scene
 	}
 }
 
-public class T2_MissionDeclineUnlistedIds : Scene
+public class MissionDeclineUnlistedIds : Scene
 {
 	const string M = "UI_Root/Camera/Anchor/Window_Root/Panel_mission/";
 
@@ -66,7 +66,7 @@ public class T2_MissionDeclineUnlistedIds : Scene
 	}
 }
 
-public class T2_GunStarStepsPast5mi : Scene
+public class GunStarStepsPast5mi : Scene
 {
 	[Fact]
 	public void FiveMiAndUnknownStepsResetToS0RefillingOnlyEarlyGuns()

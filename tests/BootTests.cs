@@ -1,9 +1,9 @@
-// J1 boot language and J2 title routing: the first two scenes.
+// Boot language and title routing: the first two scenes.
 using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-public class T1_BootTests : Scene
+public class BootTests : Scene
 {
 	/// Asserts the scene asks for the level about `seconds` after it starts, and not before.
 	static void LoadsAt(string level, float seconds)
@@ -17,7 +17,7 @@ public class T1_BootTests : Scene
 	}
 
 	[Fact]
-	public void J1_boot_language()
+	public void Boot_language()
 	{
 		PlayerPrefs.SetString("current_language", "KO");
 		Add<load_warmap>("boot");
@@ -44,7 +44,7 @@ public class T1_BootTests : Scene
 	}
 
 	[Fact]
-	public void J2_title_routing()
+	public void Title_routing()
 	{
 		Add<load_warmap_screen>("title");
 		LoadsAt("tutorial", 3.5f);

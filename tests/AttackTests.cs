@@ -1,14 +1,14 @@
-// J24 enemy attacks, J25 mines and decoys, J26 falls.
+// Enemy attacks, mines and decoys, falls.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class T4_Attacks : T4_Scene
+public class AttackTests : ProbeScene
 {
 	static GameObject Boom()
 	{
 		GameObject g = EngineLoop.Prefab(new GameObject("boom"));
-		g.AddComponent<T4_Probe>();
+		g.AddComponent<Probe>();
 		return g;
 	}
 
@@ -27,23 +27,23 @@ public class T4_Attacks : T4_Scene
 		Animator anim = brain.gameObject.AddComponent<Animator>();
 		zombie_fire_shoot gun = Add<zombie_fire_shoot>("mutant/hand");
 		gun.fireball = EngineLoop.Prefab(new GameObject("fireball"));
-		gun.fireball.AddComponent<Rigidbody>(); gun.fireball.AddComponent<T4_Probe>();
+		gun.fireball.AddComponent<Rigidbody>(); gun.fireball.AddComponent<Probe>();
 		gun.time_wait = 0.5f;
 		anim.Play("Idle");
 		EngineLoop.Run(1f);
-		Assert.Empty(T4_Probe.made);
+		Assert.Empty(Probe.made);
 		anim.Play("Attack_A_0");
 		EngineLoop.Run(1f);
-		Assert.Equal(2, T4_Probe.made.Count);
-		Assert.Equal(new Vector3(0, 0, 6), T4_Probe.made[0].rigidbody.velocity);
+		Assert.Equal(2, Probe.made.Count);
+		Assert.Equal(new Vector3(0, 0, 6), Probe.made[0].rigidbody.velocity);
 		Assert.True(Physics.GetIgnoreLayerCollision(12, 14) && Physics.GetIgnoreLayerCollision(12, 12));
 		brain.player_is_dead = true;
 		anim.Play("mutant_swipe_running");
 		EngineLoop.Run(1f);
-		Assert.Equal(2, T4_Probe.made.Count);
+		Assert.Equal(2, Probe.made.Count);
 		brain.player_is_dead = false;
 		EngineLoop.Step();
-		Assert.Equal(3, T4_Probe.made.Count);
+		Assert.Equal(3, Probe.made.Count);
 	}
 
 	[Fact]
@@ -67,7 +67,7 @@ public class T4_Attacks : T4_Scene
 		hit.SendMessage("OnTriggerEnter", Add<Collider>("wall"));
 		EngineLoop.Step(0.06f);
 		Assert.True(hit.gameObject == null);
-		Assert.Equal(new Vector3(5, 1, 0), T4_Probe.made.Single().transform.position);
+		Assert.Equal(new Vector3(5, 1, 0), Probe.made.Single().transform.position);
 		EngineLoop.Run(0.9f);
 		Assert.True(fireball.gameObject != null);
 		EngineLoop.Run(0.1f);
@@ -76,7 +76,7 @@ public class T4_Attacks : T4_Scene
 		Assert.True(miss.gameObject != null);
 		EngineLoop.Run(0.2f);
 		Assert.True(miss.gameObject == null);
-		Assert.Single(T4_Probe.made);
+		Assert.Single(Probe.made);
 	}
 
 	[Fact]
@@ -117,10 +117,10 @@ public class T4_Attacks : T4_Scene
 		zombie_sound_trigger ear = Add<zombie_sound_trigger>("ear");
 		Collider zombie = Enemy("zombie");
 		Collider crate = Add<Collider>("crate");
-		zombie.gameObject.AddComponent<T4_Probe>(); crate.gameObject.AddComponent<T4_Probe>();
+		zombie.gameObject.AddComponent<Probe>(); crate.gameObject.AddComponent<Probe>();
 		ear.SendMessage("OnTriggerEnter", crate);
 		ear.SendMessage("OnTriggerEnter", zombie);
-		Assert.Equal(new[] { "sound" }, T4_Probe.heard);
+		Assert.Equal(new[] { "sound" }, Probe.heard);
 		Agent_enemytest dog = Add<Agent_enemytest>("dog");
 		NavMeshAgent nav = dog.gameObject.AddComponent<NavMeshAgent>();
 		dog.target = Obj("bait").transform;
@@ -146,10 +146,10 @@ public class T4_Attacks : T4_Scene
 		mine.SendMessage("OnTriggerEnter", leg);
 		EngineLoop.Run(0.2f);
 		mine.SendMessage("OnTriggerEnter", man);
-		Assert.Empty(T4_Probe.made);
+		Assert.Empty(Probe.made);
 		mine.SendMessage("OnTriggerEnter", leg);
 		mine.SendMessage("OnTriggerEnter", leg);
-		Assert.Equal(new Vector3(2, 0, 3), T4_Probe.made.Single().transform.position);
+		Assert.Equal(new Vector3(2, 0, 3), Probe.made.Single().transform.position);
 		EngineLoop.Step();
 		Assert.True(mine.landmine_object == null);
 	}
@@ -183,7 +183,7 @@ public class T4_Attacks : T4_Scene
 		Assert.Equal("holoman_scaledown", blue.animation.playing);
 		Assert.False(blue.holo_ON);
 		Assert.True(blue.gameObject != null && red.gameObject == null);
-		Assert.Equal(new Vector3(4, 0, 0), T4_Probe.made.Single().transform.position);
+		Assert.Equal(new Vector3(4, 0, 0), Probe.made.Single().transform.position);
 		EngineLoop.Run(3f);
 		Assert.True(blue.gameObject == null);
 	}
@@ -195,7 +195,7 @@ public class T4_Attacks : T4_Scene
 		player.tag = "Player";
 		PlayerHealth health = player.AddComponent<PlayerHealth>();
 		Collider body = player.AddComponent<Collider>();
-		player.AddComponent<T4_Probe>();
+		player.AddComponent<Probe>();
 		fall_trigger fall = Add<fall_trigger>("cliff");
 		Add<level_INIT>("INIT").start_positions = new[] { Obj("Start").transform };
 		Obj("Start").transform.position = new Vector3(1, 2, 3);
@@ -207,7 +207,7 @@ public class T4_Attacks : T4_Scene
 		Stuff.mission_type = "SNIPER";
 		fall.SendMessage("OnTriggerEnter", body);
 		Assert.Equal(-10f, health.health);
-		Assert.Equal(new[] { "damage 0 False" }, T4_Probe.heard);
+		Assert.Equal(new[] { "damage 0 False" }, Probe.heard);
 		player.transform.position = new Vector3(0, -50, 0);
 		catcher.SendMessage("OnTriggerStay", Add<Collider>("rock"));
 		Assert.Equal(new Vector3(0, -50, 0), player.transform.position);

@@ -1,4 +1,4 @@
-// J22 wave spawning (Zombie_Spawn, Zombie_Spawn_backup) and J23 trailer spawner (Zombie_Spawn_TRAILER).
+// Wave spawning (Zombie_Spawn, Zombie_Spawn_backup) and the trailer spawner (Zombie_Spawn_TRAILER).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// Put on prefabs and scene objects: notes each copy made and the messages that reach it.
-class T4_Probe : MonoBehaviour
+class Probe : MonoBehaviour
 {
 	public static readonly List<GameObject> made = new List<GameObject>();
 	public static readonly List<string> heard = new List<string>();
@@ -16,22 +16,22 @@ class T4_Probe : MonoBehaviour
 }
 
 /// Starts each test with empty probe records.
-public abstract class T4_Scene : Scene
+public abstract class ProbeScene : Scene
 {
-	protected T4_Scene() { T4_Probe.made.Clear(); T4_Probe.heard.Clear(); }
+	protected ProbeScene() { Probe.made.Clear(); Probe.heard.Clear(); }
 }
 
-public class T4_Spawn : T4_Scene
+public class SpawnTests : ProbeScene
 {
 	Zombie_Count zc;
 	readonly GameObject[] points = new GameObject[20];
 	readonly spawn_point_switch[] open = new spawn_point_switch[20];
-	static List<GameObject> Made { get { return T4_Probe.made; } }
+	static List<GameObject> Made { get { return Probe.made; } }
 
 	internal static GameObject Prefab(string name)
 	{
 		GameObject g = EngineLoop.Prefab(new GameObject(name));
-		g.AddComponent<NavMeshAgent>(); g.AddComponent<Zombie_Brain>(); g.AddComponent<T4_Probe>();
+		g.AddComponent<NavMeshAgent>(); g.AddComponent<Zombie_Brain>(); g.AddComponent<Probe>();
 		return g;
 	}
 

@@ -1,9 +1,10 @@
-// J3–J5: the localizers give every label the font of the language and the English texts.
+// The localizers of the loading, title, splash, tutorial, in-game, map and store screens give every label
+// the font of the language and the English texts.
 using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-public class T1_LabelTests : Scene
+public class LabelTests : Scene
 {
 	/// The localizer on an object named after it, with a label per label field and a distinct
 	/// font per font field (both named after the field), as the scene's Inspector fills them.
@@ -32,7 +33,7 @@ public class T1_LabelTests : Scene
 	[Theory]
 	[InlineData("EN", "english_font")]
 	[InlineData("KO", "korean_font")]
-	public void J3_loading_title_splash_tutorial_labels(string language, string font)
+	public void Loading_title_splash_tutorial_labels(string language, string font)
 	{
 		Language.SwitchLanguage(language);
 		Component[] screens = { Screen<localization_splashscreen>(), Screen<localization_titlescreen>(),
@@ -51,7 +52,7 @@ public class T1_LabelTests : Scene
 	[Theory]
 	[InlineData("EN", "english_font")]
 	[InlineData("KO", "korean_font")]
-	public void J4_ingame_labels(string language, string font)
+	public void Ingame_labels(string language, string font)
 	{
 		Language.SwitchLanguage(language);
 		Component c = Screen<localization_ingame>();
@@ -64,7 +65,7 @@ public class T1_LabelTests : Scene
 	}
 
 	[Fact]
-	public void J5_map_and_store_labels()
+	public void Map_and_store_labels()
 	{
 		Component c = Screen<localization_map>();
 		EngineLoop.Step();
