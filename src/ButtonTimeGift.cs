@@ -78,10 +78,10 @@ public class ButtonTimeGift : MonoBehaviour {
                 if (aniObj != null)
                 {
                     // Plays every UIButtonPlayAnimation on aniObj, not only the first.
-                    UIButtonPlayAnimation[] sciprts = aniObj.GetComponents<UIButtonPlayAnimation>();
-                    for (int i = 0; i < sciprts.Length; i++)
+                    UIButtonPlayAnimation[] animations = aniObj.GetComponents<UIButtonPlayAnimation>();
+                    for (int i = 0; i < animations.Length; i++)
                     {
-                        sciprts[i].OnClick02();
+                        animations[i].OnClick02();
                     }
                 }                
             });

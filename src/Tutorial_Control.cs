@@ -438,12 +438,10 @@ public class Tutorial_Control : MonoBehaviour
 		audio.Play ();
 		
 		Vector3 pos;
-		int temp_int; 
 		
 		// The reload button moves to y = -60 before the shooting controls appear.
-		temp_int = -60;
 		pos = reload_button.transform.localPosition; 
-		pos.y = temp_int; 
+		pos.y = -60; 
 		reload_button.transform.localPosition = pos;
 
 		Stuff.weapons_equipped[0] = ("3454370");

@@ -48,7 +48,7 @@ public class Zombie_Spawn : MonoBehaviour
 		can_prespawn = 0;
 		// The int overload of Random.Range excludes the upper bound, so this gives 0 to 5 for six
 		// slots.
-		enemy_select = (int)UnityEngine.Random.Range(0, enemy.Length);
+		enemy_select = UnityEngine.Random.Range(0, enemy.Length);
 		// The first timed spawn comes one full interval after load, not on the first frame.
 		time_wait_count = time_wait;
 		spawnerglobal = GetComponent(typeof(spawner_global)) as spawner_global;
@@ -176,11 +176,11 @@ public class Zombie_Spawn : MonoBehaviour
 					// Drawn again until the position is switched on; more than two are, as counted above.
 					do
 					{
-						prespawn_point_select = (int)UnityEngine.Random.Range(0, zombie_count.random_position_totalsize);
+						prespawn_point_select = UnityEngine.Random.Range(0, zombie_count.random_position_totalsize);
 					} while (!zombie_count.random_position_switch[prespawn_point_select]);
 					// Only the first four enemy slots, 0 to 3, are used for prespawn.
-					enemy_select = (int)UnityEngine.Random.Range(0, 4);
-					Quaternion rotation = Quaternion.Euler(0, (int)UnityEngine.Random.Range(0, 360), 0);
+					enemy_select = UnityEngine.Random.Range(0, 4);
+					Quaternion rotation = Quaternion.Euler(0, UnityEngine.Random.Range(0, 360), 0);
 
 					// Characters 7 and 8 of the prefab name are the two-digit type number after
 					// "zombie_", e.g. "zombie_20_dog_A" gives "20". These numbers (dogs and pukers
@@ -287,7 +287,7 @@ public class Zombie_Spawn : MonoBehaviour
 					}
 				}
 
-				enemy_select = (int)UnityEngine.Random.Range(0, enemy.Length);
+				enemy_select = UnityEngine.Random.Range(0, enemy.Length);
 
 				Debug.Log("spawn_point_select init");
 				open_spawn_count = 0;
@@ -307,7 +307,7 @@ public class Zombie_Spawn : MonoBehaviour
 				if (open_spawn_count >= 2)
 				if (Stuff.total_enemy_spawns < 55)
 				{
-				spawn_point_select = open_spawn_point[(int)UnityEngine.Random.Range(0, open_spawn_count)];
+				spawn_point_select = open_spawn_point[UnityEngine.Random.Range(0, open_spawn_count)];
 
 
 			

@@ -38,7 +38,7 @@ public class Zombie_Spawn_TRAILER : MonoBehaviour
 		{
 		zombiecount = GameObject.Find("_SuperSpawner").GetComponent(typeof(Zombie_Count)) as Zombie_Count;
 		}
-		enemy_select = (int)UnityEngine.Random.Range(0, enemy.Length);
+		enemy_select = UnityEngine.Random.Range(0, enemy.Length);
 		time_wait_count = time_wait;
 		Debug.Log("Zombie_Spawn function Awake - complete");
 	}
@@ -120,11 +120,11 @@ public class Zombie_Spawn_TRAILER : MonoBehaviour
 		}
 		
 		// Picks one of four consecutive types starting at zombie_range, e.g. range 4 gives 4 to 7.
-		enemy_select = (int)UnityEngine.Random.Range(zombie_range, zombie_range + 4);
+		enemy_select = UnityEngine.Random.Range(zombie_range, zombie_range + 4);
 		
 		Debug.Log("spawn_point_select init");
 		// Always one of the first six spawn_point entries, chosen uniformly.
-		spawn_point_select = (int)UnityEngine.Random.Range(0, 6);
+		spawn_point_select = UnityEngine.Random.Range(0, 6);
 		
 		Debug.Log("Instantiate Zombie");
 		

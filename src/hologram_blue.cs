@@ -60,9 +60,9 @@ public class hologram_blue : MonoBehaviour
 		}
 		if (hologram_base.transform.rotation.z != 0f)
 		{
-			Quaternion rotation2 = hologram_base.transform.rotation;
-			rotation2.z = 0f;
-			hologram_base.transform.rotation = rotation2;
+			Quaternion rotation = hologram_base.transform.rotation;
+			rotation.z = 0f;
+			hologram_base.transform.rotation = rotation;
 		}
 	}
 
@@ -76,14 +76,14 @@ public class hologram_blue : MonoBehaviour
 			{
 				Zombie_Dog_Brain zombie_Dog_Brain = (Zombie_Dog_Brain)collisionInfo.transform.root.GetComponent(typeof(Zombie_Dog_Brain));
 				zombie_Dog_Brain.is_distracted = true;
-				zombie_Dog_Brain.distracted_time = (float)lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
+				zombie_Dog_Brain.distracted_time = lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
 				zombie_Dog_Brain.distracted_target = this_position;
 			}
 			else
 			{
 				Zombie_Brain zombie_Brain = (Zombie_Brain)collisionInfo.transform.root.GetComponent(typeof(Zombie_Brain));
 				zombie_Brain.is_distracted = true;
-				zombie_Brain.distracted_time = (float)lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
+				zombie_Brain.distracted_time = lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
 				zombie_Brain.distracted_target = this_position;
 			}
 		}

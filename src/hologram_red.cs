@@ -59,9 +59,9 @@ public class hologram_red : MonoBehaviour
 		}
 		if (hologram_base.transform.rotation.z != 0f)
 		{
-			Quaternion rotation2 = hologram_base.transform.rotation;
-			rotation2.z = 0f;
-			hologram_base.transform.rotation = rotation2;
+			Quaternion rotation = hologram_base.transform.rotation;
+			rotation.z = 0f;
+			hologram_base.transform.rotation = rotation;
 		}
 	}
 
@@ -72,7 +72,7 @@ public class hologram_red : MonoBehaviour
 			// Expects a Zombie_Brain on every enemy root; dog zombies take no separate path here.
 			Zombie_Brain zombie_Brain = (Zombie_Brain)collisionInfo.transform.root.GetComponent(typeof(Zombie_Brain));
 			zombie_Brain.is_distracted = true;
-			zombie_Brain.distracted_time = (float)lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
+			zombie_Brain.distracted_time = lifetime - current_time + UnityEngine.Random.Range(0f, 2f);
 			zombie_Brain.distracted_target = this_position;
 		}
 	}

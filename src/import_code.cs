@@ -17,13 +17,13 @@ public class import_code : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		WWW www_1769 = null;
+		WWW www = null;
 		// The request URL is just filename plus ".txt", with no base path.
 		url = string.Empty + filename + ".txt";
-		www_1769 = new WWW(url);
-		yield return www_1769;
+		www = new WWW(url);
+		yield return www;
 		// loaded_code stays empty until the download finishes.
-		Stuff.loaded_code = www_1769.text;
+		Stuff.loaded_code = www.text;
 	}
 
 	public virtual void Main()

@@ -32,9 +32,9 @@ public class landmine_trigger : MonoBehaviour
 		}
 		if (landmine_object.transform.rotation.z != 0f)
 		{
-			Quaternion rotation2 = landmine_object.transform.rotation;
-			rotation2.z = 0f;
-			landmine_object.transform.rotation = rotation2;
+			Quaternion rotation = landmine_object.transform.rotation;
+			rotation.z = 0f;
+			landmine_object.transform.rotation = rotation;
 		}
 	}
 

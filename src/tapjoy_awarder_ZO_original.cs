@@ -9,7 +9,7 @@ public class tapjoy_awarder_ZO_original : MonoBehaviour {
 	int memory;
 	int memory_money;
 	public GameObject tapjoy_panel;
-	int for_lumos;
+	int printed_amnt;
 	public UILabel gold_ammount;
 	public UILabel money_ammount;
 	
@@ -32,15 +32,15 @@ public class tapjoy_awarder_ZO_original : MonoBehaviour {
 			Stuff.mg_bin_array[4] = ((Stuff.mg_bin_array[5]-15987)/7 + Stuff.tapjoy_award*Stuff.player_level*50 + 1283)*9;
 			Stuff.mg_bin_array[5] = (memory_money/9 - 1283 + Stuff.tapjoy_award*Stuff.player_level*50)*7 + 15987;
 			
-			for_lumos = Stuff.tapjoy_award;
+			printed_amnt = Stuff.tapjoy_award;
 			
 			Stuff.tapjoy_award = 0;
 			Stuff.tapjoy_queried = false;
 			// Saves only after the award is cleared and the query flag reset, so a reload does not
 			// pay it out again.
 			MasterSave.Save();
-			gold_ammount.text = "" + for_lumos;
-			money_ammount.text = "" + for_lumos*Stuff.player_level*50;
+			gold_ammount.text = "" + printed_amnt;
+			money_ammount.text = "" + printed_amnt*Stuff.player_level*50;
 			tapjoy_panel.transform.localPosition = new Vector3(0, 0, -20);
 			chaChing.PlayChaChing();
 		}
