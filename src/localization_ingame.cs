@@ -59,23 +59,23 @@ public class localization_ingame : MonoBehaviour {
 	/// </summary>
 	public virtual void RefreshLanguage()
 		{
-		// Any language other than ko, ja, ru, th or zh falls through to the English font. If a
+		// Any language other than KR, JP, RU, TH or ZH falls through to the English font. If a
 		// listed language's font field is empty, null is handed to its labels.
 		switch (Language.CurrentLanguage())
 			{
-			case LanguageCode.ko:
+			case LanguageCode.KR:
 				selected_font = korean_font;
 				break;
-			case LanguageCode.ja:
+			case LanguageCode.JP:
 				selected_font = japanese_font;
 				break;
-			case LanguageCode.ru:
+			case LanguageCode.RU:
 				selected_font = russian_font;
 				break;
-			case LanguageCode.th:
+			case LanguageCode.TH:
 				selected_font = thai_font;
 				break;
-			case LanguageCode.zh:
+			case LanguageCode.ZH:
 				selected_font = chinese_font;
 				break;
 			default:

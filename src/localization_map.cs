@@ -194,23 +194,23 @@ public class localization_map : MonoBehaviour {
 	/// </summary>
 	public virtual void RefreshLanguage()
 		{
-		// Languages outside ko, ja, ru, th and zh use english_font. A language whose glyphs that
+		// Languages outside KR, JP, RU, TH and ZH use english_font. A language whose glyphs that
 		// font lacks will render with missing characters.
 		switch (Language.CurrentLanguage())
 			{
-			case LanguageCode.ko:
+			case LanguageCode.KR:
 				selected_font = korean_font;
 				break;
-			case LanguageCode.ja:
+			case LanguageCode.JP:
 				selected_font = japanese_font;
 				break;	
-			case LanguageCode.ru:
+			case LanguageCode.RU:
 				selected_font = russian_font;
 				break;	
-			case LanguageCode.th:
+			case LanguageCode.TH:
 				selected_font = thai_font;
 				break;
-			case LanguageCode.zh:
+			case LanguageCode.ZH:
 				selected_font = chinese_font;
 				break;		
 			default:

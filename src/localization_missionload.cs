@@ -24,19 +24,19 @@ public class localization_missionload : MonoBehaviour {
 		// Falls back to english_font for any unlisted language.
 		switch (Language.CurrentLanguage())
 			{
-			case LanguageCode.ko:
+			case LanguageCode.KR:
 				selected_font = korean_font;
 				break;
-			case LanguageCode.ja:
+			case LanguageCode.JP:
 				selected_font = japanese_font;
 				break;
-			case LanguageCode.ru:
+			case LanguageCode.RU:
 				selected_font = russian_font;
 				break;
-			case LanguageCode.th:
+			case LanguageCode.TH:
 				selected_font = thai_font;
 				break;
-			case LanguageCode.zh:
+			case LanguageCode.ZH:
 				selected_font = chinese_font;
 				break;
 			default:

@@ -1,29 +1,24 @@
 // Stand-in for the localization plug-in: LanguageCode, the languages the game has text for.
 //
-// Some screens name a language by another spelling (JP, ja, KR, ko, ru, th, zh); those names share
-// the value of the canonical code so that every screen agrees on the language. The members are
-// declared in rising value order with the canonical name first in each group: .NET then keeps
-// that order and names a shared value by its first member, so ToString (and "" + code) gives the
-// canonical code (JA, KO, RU, TH, ZH), which SwitchLanguage accepts back. Keep that order.
+// The screens name two languages by another spelling (JP, KR); those names share the value of the
+// canonical code so that every screen agrees on the language. The members are declared in rising
+// value order with the canonical name first in each group: .NET then keeps that order and names a
+// shared value by its first member, so ToString (and "" + code) gives the canonical code (JA, KO),
+// which SwitchLanguage accepts back. Keep that order.
 public enum LanguageCode
 {
 	EN = 0,
 	ZH = 1,
-	zh = ZH,
 	FR = 2,
 	DE = 3,
 	ID = 4,
 	IT = 5,
 	JA = 6,
 	JP = JA,
-	ja = JA,
 	KO = 7,
 	KR = KO,
-	ko = KO,
 	PT = 8,
 	RU = 9,
-	ru = RU,
 	ES = 10,
-	TH = 11,
-	th = TH
+	TH = 11
 }
