@@ -130,17 +130,17 @@ public class Zombie_Spawn_backup : MonoBehaviour
                     // The upper bound is exclusive, so prespawns draw only from enemy[0] to
                     // enemy[3], never the last two prefabs.
                     enemy_select = Random.Range(0, 4);
-                    Quaternion quaternion = Quaternion.Euler(0f, Random.Range(0, 360), 0f);
+                    Quaternion rotation = Quaternion.Euler(0f, Random.Range(0, 360), 0f);
                     // Substring(7, 2) needs every prefab name to be at least 9 characters long, or
                     // it throws. Prefabs that match are swapped for alternate_zombie and get no
                     // Zombie_Brain flags.
                     if (enemy[enemy_select].name.Substring(7, 2) == "20" || enemy[enemy_select].name.Substring(7, 2) == "21" || enemy[enemy_select].name.Substring(7, 2) == "22")
                     {
-                        enemy_spawned = (GameObject) Object.Instantiate(alternate_zombie, zombie_count.random_position[prespawn_point_select].transform.position + new Vector3(Random.Range(-0.5f, 0.5f), 0f, Random.Range(-0.5f, 0.5f)), quaternion);
+                        enemy_spawned = (GameObject) Object.Instantiate(alternate_zombie, zombie_count.random_position[prespawn_point_select].transform.position + new Vector3(Random.Range(-0.5f, 0.5f), 0f, Random.Range(-0.5f, 0.5f)), rotation);
                     }
                     else
                     {
-                        enemy_spawned = (GameObject) Object.Instantiate(enemy[enemy_select], zombie_count.random_position[prespawn_point_select].transform.position + new Vector3(Random.Range(-0.5f, 0.5f), 0f, Random.Range(-0.5f, 0.5f)), quaternion);
+                        enemy_spawned = (GameObject) Object.Instantiate(enemy[enemy_select], zombie_count.random_position[prespawn_point_select].transform.position + new Vector3(Random.Range(-0.5f, 0.5f), 0f, Random.Range(-0.5f, 0.5f)), rotation);
                         enemy_brain = (Zombie_Brain) enemy_spawned.GetComponent(typeof(Zombie_Brain));
                         // Color codes other than 0, 1 and 2 leave the brain at its prefab
                         // defaults. Code 2 here does not set is_prespawn.
