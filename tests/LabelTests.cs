@@ -8,7 +8,7 @@ public class LabelTests : Scene
 {
 	/// The localizer on an object named after it, with a label per label field and a distinct
 	/// font per font field (both named after the field), as the scene's Inspector fills them.
-	static T Screen<T>() where T : Component
+	static T Localizer<T>() where T : Component
 	{
 		string n = typeof(T).Name;
 		T c = Add<T>(n);
@@ -36,8 +36,8 @@ public class LabelTests : Scene
 	public void Loading_title_splash_tutorial_labels(string language, string font)
 	{
 		Language.SwitchLanguage(language);
-		Component[] screens = { Screen<localization_splashscreen>(), Screen<localization_titlescreen>(),
-			Screen<localization_missionload>(), Screen<localization_missionpreload>(), Screen<localization_tutorial>() };
+		Component[] screens = { Localizer<localization_splashscreen>(), Localizer<localization_titlescreen>(),
+			Localizer<localization_missionload>(), Localizer<localization_missionpreload>(), Localizer<localization_tutorial>() };
 		EngineLoop.Run(0.2f);
 		foreach (Component c in screens) AllIn(c, font);
 		Assert.Equal("presents", Text("localization_splashscreen/presents"));
@@ -55,7 +55,7 @@ public class LabelTests : Scene
 	public void Ingame_labels(string language, string font)
 	{
 		Language.SwitchLanguage(language);
-		Component c = Screen<localization_ingame>();
+		Component c = Localizer<localization_ingame>();
 		EngineLoop.Step();
 		AllIn(c, font);
 		Assert.Equal("Mission complete", Text("localization_ingame/INGAME_MISSIONCOMPLETE"));
@@ -67,7 +67,7 @@ public class LabelTests : Scene
 	[Fact]
 	public void Map_and_store_labels()
 	{
-		Component c = Screen<localization_map>();
+		Component c = Localizer<localization_map>();
 		EngineLoop.Step();
 		AllIn(c, "english_font");
 		Assert.Equal("Ammo: ", Text("localization_map/store_ammo"));

@@ -44,7 +44,7 @@ public class MapTests : Scene
 	[Fact]
 	public void CodeFileRestoresProgress()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "t3-code-" + Guid.NewGuid().ToString("N"));
+		string dir = Path.Combine(Path.GetTempPath(), "restore-code-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		string code = string.Join(" ", CodeFields());
 		File.WriteAllText(Path.Combine(dir, "restore.txt"), code);

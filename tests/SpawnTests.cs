@@ -60,7 +60,7 @@ public class SpawnTests : ProbeScene
 		return s;
 	}
 
-	Zombie_Spawn Main(params string[] types)
+	Zombie_Spawn MainSpawner(params string[] types)
 	{
 		Zombie_Spawn z = Spawner(types).AddComponent<Zombie_Spawn>();
 		z.spawn_point = points; z.spawn_point_switch = open; z.total_spawn_points = 3;
@@ -80,7 +80,7 @@ public class SpawnTests : ProbeScene
 		Stuff.zombies_onscreen = 14; Stuff.zombie_prespawn_amount = 9;
 		Stuff.zombie_color_2 = 1; Stuff.zombie_color_3 = 2; Stuff.zombie_color_4 = 2; Stuff.zombie_color_5 = 1;
 		EngineLoop.Register("zombie_06_male_casual", Prefab("zombie_06_male_casual"));
-		Zombie_Spawn z = Main("zombie_00_a", "zombie_01_b", "zombie_02_c", "zombie_20_dog_A", "zombie_04_d", "zombie_16_puker");
+		MainSpawner("zombie_00_a", "zombie_01_b", "zombie_02_c", "zombie_20_dog_A", "zombie_04_d", "zombie_16_puker");
 		EngineLoop.Step();
 		Assert.Equal(10, Stuff.zombies_onscreen);
 		Assert.Equal(6, zc.count);
@@ -124,7 +124,7 @@ public class SpawnTests : ProbeScene
 	{
 		Stuff.mission_type = "SNIPER"; Stuff.mission_level = 9; Stuff.total_enemy_spawns = 52;
 		EngineLoop.Register("zombie_07_police", Prefab("zombie_07_police"));
-		Main("zombie_20_dog_A", "zombie_21_dog_B", "zombie_17_puker", "zombie_19_puker", "zombie_26_puker", "zombie_28_puker");
+		MainSpawner("zombie_20_dog_A", "zombie_21_dog_B", "zombie_17_puker", "zombie_19_puker", "zombie_26_puker", "zombie_28_puker");
 		EngineLoop.Run(1.6f);
 		Assert.Single(Made);
 		EngineLoop.Run(1.8f);
@@ -144,7 +144,7 @@ public class SpawnTests : ProbeScene
 		head.transform.parent = boss.transform;
 		boss.GetComponent<Zombie_Brain>().head_bone = head.transform;
 		Stuff.boss_prefab = boss;
-		Zombie_Spawn z = Main("zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a");
+		Zombie_Spawn z = MainSpawner("zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a", "zombie_00_a");
 		z.boss_headbone_offset = EngineLoop.Prefab(new GameObject("marker"));
 		z.boss_health_bar_prefab = EngineLoop.Prefab(new GameObject("bossbar"));
 		z.boss_icon = EngineLoop.Prefab(new GameObject("icon"));

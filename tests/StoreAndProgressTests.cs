@@ -109,16 +109,16 @@ public class LevelUpTests : Scene
 
 public class StoreNavigationTests : Scene
 {
-	readonly Dictionary<string, GameObject> at = new Dictionary<string, GameObject>();
-	GameObject G(string p) { return at[p] = Obj("UI_Root/Camera/Anchor/Window_Root/" + p); }
+	readonly Dictionary<string, GameObject> madeByPath = new Dictionary<string, GameObject>();
+	GameObject Window(string path) { return madeByPath[path] = Obj("UI_Root/Camera/Anchor/Window_Root/" + path); }
 
 	void Tabs(string panel, string names, string chosen)
 	{
 		foreach (string t in names.Split())
 		{
 			bool on = t == chosen;
-			Assert.Equal(on, at[panel + "UIPanel_store_" + t].activeSelf);
-			GameObject bg = at[panel + "buttontop_" + t + "/Background"], dark = at[panel + "buttontop_" + t + "/Background_dark"];
+			Assert.Equal(on, madeByPath[panel + "UIPanel_store_" + t].activeSelf);
+			GameObject bg = madeByPath[panel + "buttontop_" + t + "/Background"], dark = madeByPath[panel + "buttontop_" + t + "/Background_dark"];
 			Assert.Equal(on, bg.activeSelf); Assert.Equal(on ? 80 : 0, bg.transform.localScale.y);
 			Assert.Equal(!on, dark.activeSelf); Assert.Equal(on ? 0 : 50, dark.transform.localScale.y);
 		}
@@ -131,19 +131,19 @@ public class StoreNavigationTests : Scene
 		var screen = new GameObject[6];
 		for (int i = 0; i < 6; i++)
 		{
-			screen[i] = G(panels[i]);
-			foreach (string b in "default mission levelup store".Split()) G(panels[i] + "/button_back_" + b);
+			screen[i] = Window(panels[i]);
+			foreach (string b in "default mission levelup store".Split()) Window(panels[i] + "/button_back_" + b);
 		}
 		string gu = "Panel_store_guns/", ar = "Panel_store_armor/", eq = "Panel_store_equipment/", bt = "Panel_store_boosttech/";
 		var tabs = new[] { (gu, "smallguns longguns melee heavyguns", "melee", "guns"), (ar, "armor helmets shoes", "shoes", "shoes"),
 			(eq, "equipment powerups", "powerups", "equipment"), (bt, "tech", "tech", "button_tech") };
 		foreach (var (p, names, _, _) in tabs)
-			foreach (string t in names.Split()) { G(p + "UIPanel_store_" + t); G(p + "buttontop_" + t + "/Background"); G(p + "buttontop_" + t + "/Background_dark"); }
-		foreach (string o in "tech_info UIPanel_store_window Buttons/Label_title Buttons/weapon_image Buttons/Button_buy_tech Buttons/Button_owned_tech".Split()) G(bt + o);
+			foreach (string t in names.Split()) { Window(p + "UIPanel_store_" + t); Window(p + "buttontop_" + t + "/Background"); Window(p + "buttontop_" + t + "/Background_dark"); }
+		foreach (string o in "tech_info UIPanel_store_window Buttons/Label_title Buttons/weapon_image Buttons/Button_buy_tech Buttons/Button_owned_tech".Split()) Window(bt + o);
 		screen[0].AddComponent<PELREVIO_switch_store>(); screen[1].AddComponent<PELREVIO_switch_store_bank>();
 		screen[2].AddComponent<PELREVIO_switch_store_guns>(); screen[3].AddComponent<PELREVIO_switch_store_armor>();
 		screen[4].AddComponent<PELREVIO_switch_store_equipment>(); screen[5].AddComponent<PELREVIO_switch_store_boosttech>();
-		var buy = G("Panel_mission/Button_buy_weapon").AddComponent<mission_buy_weapon_button>();
+		var buy = Window("Panel_mission/Button_buy_weapon").AddComponent<mission_buy_weapon_button>();
 		EngineLoop.Step();
 
 		var cases = new[] { (0, "Panel_buttons", "default", "default mission"), (1, "Panel_store", "store", "default mission store"),
@@ -155,22 +155,22 @@ public class StoreNavigationTests : Scene
 			Stuff.back_button_set = false; Stuff.store_back_button = origin;
 			EngineLoop.Step();
 			Assert.True(Stuff.back_button_set);
-			foreach (string b in touched.Split()) Assert.Equal(b == on, at[panels[s] + "/button_back_" + b].activeSelf);
+			foreach (string b in touched.Split()) Assert.Equal(b == on, madeByPath[panels[s] + "/button_back_" + b].activeSelf);
 		}
 
 		foreach (GameObject g in screen) g.SetActive(g == screen[0]);
 		Stuff.store_back_button = "Panel_mission";
 		EngineLoop.Step();
-		Assert.True(at["Panel_store/button_back_default"].activeSelf);
+		Assert.True(madeByPath["Panel_store/button_back_default"].activeSelf);
 		buy.SendMessage("OnClick");
 		EngineLoop.Step();
 		Assert.Equal("button_guns", Stuff.current_button);
 		Assert.True(Stuff.switched_button);
-		Assert.False(at["Panel_store/button_back_default"].activeSelf);
-		Assert.True(at["Panel_store/button_back_mission"].activeSelf);
+		Assert.False(madeByPath["Panel_store/button_back_default"].activeSelf);
+		Assert.True(madeByPath["Panel_store/button_back_mission"].activeSelf);
 
 		foreach (GameObject g in screen) g.SetActive(true);
-		at[bt + "tech_info"].SetActive(false);
+		madeByPath[bt + "tech_info"].SetActive(false);
 		foreach (var (p, names, chosen, category) in tabs)
 		{
 			Stuff.current_button = "buttontop_" + chosen;
@@ -178,7 +178,7 @@ public class StoreNavigationTests : Scene
 			Tabs(p, names, chosen);
 			Assert.Equal(category, Stuff.store_category);
 		}
-		Assert.True(at[bt + "tech_info"].activeSelf);
+		Assert.True(madeByPath[bt + "tech_info"].activeSelf);
 	}
 }
 
