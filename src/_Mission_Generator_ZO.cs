@@ -969,9 +969,8 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			
 			//zombie
 			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[6]) as GameObject;
-			// The int overload of Random.Range is used, so Round changes nothing. The index is 0
-			// or 1, never 2.
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(0,2))]) as GameObject;
+			// The int overload of Random.Range excludes the max: the index is 0 or 1, never 2.
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(0,2)]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[7]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[2]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[4]) as GameObject;
@@ -1061,9 +1060,9 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[6]) as GameObject;
 			// Indices come from the int overload with an exclusive max. Range(16,18) gives 16 or
 			// 17, and Range(20,22) gives 20 or 21.
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,18))]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,18)]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[7]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(20,22))]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(20,22)]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[8]) as GameObject;
 			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[5]) as GameObject;
 			
@@ -1150,12 +1149,12 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(0,4))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(20,22))]) as GameObject;
-			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(6,9))]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,8))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(0,4)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(20,22)]) as GameObject;
+			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(6,9)]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,8)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -1239,11 +1238,11 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			
 			//zombie
 			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[9]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(5,9))]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(5,9)]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -1329,11 +1328,11 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			
 			//zombie
 			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[9]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(0,5))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(0,5))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(2,7))]) as GameObject;
-			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(5,10))]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(0,5)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(0,5)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(2,7)]) as GameObject;
+			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(5,10)]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -1420,12 +1419,12 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(20,22))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(1,7))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(2,7))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(3,7))]) as GameObject;
-			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,7))]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(7,10))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(20,22)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(1,7)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(2,7)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(3,7)]) as GameObject;
+			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,7)]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(7,10)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -1512,7 +1511,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(2,9))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(2,9)]) as GameObject;
 			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[21]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[20]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[9]) as GameObject;
@@ -1603,12 +1602,12 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[20]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[9]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[10]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(9,11))]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(9,11)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 1;
@@ -1695,12 +1694,12 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(16,20))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(17,20))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(16,20)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(17,20)]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[10]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(9,11))]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(9,11)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 1;
@@ -1785,8 +1784,8 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(3,9))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(0,7))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(3,9)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(0,7)]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[9]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[10]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[10]) as GameObject;
@@ -1882,7 +1881,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[13]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[13]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[13]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(17,20))]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(17,20)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -2061,10 +2060,10 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
-			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(7,10))]) as GameObject;
-			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(4,9))]) as GameObject;
-			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(7,10))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
+			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(7,10)]) as GameObject;
+			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(4,9)]) as GameObject;
+			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(7,10)]) as GameObject;
 			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[18]) as GameObject;
 			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[19]) as GameObject;
 			
@@ -2157,8 +2156,8 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[13]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[14]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[14]) as GameObject;
-			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(6,9))]) as GameObject;
-			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(9,11))]) as GameObject;
+			zombie_5_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(6,9)]) as GameObject;
+			zombie_6_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(9,11)]) as GameObject;
 			
 			//zombie color
 			zombie_1_color[location_RM] = 0;
@@ -2893,7 +2892,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(21,23))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(21,23)]) as GameObject;
 			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[8]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[8]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[11]) as GameObject;
@@ -3271,7 +3270,7 @@ public class _Mission_Generator_ZO : MonoBehaviour
 			cash_reward_mission[location_RM] = 0;
 			
 			//zombie
-			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[(int)Mathf.Round(UnityEngine.Random.Range(23,25))]) as GameObject;
+			zombie_1_mission[location_RM] =  Resources.Load (zombie_array[UnityEngine.Random.Range(23,25)]) as GameObject;
 			zombie_2_mission[location_RM] =  Resources.Load (zombie_array[22]) as GameObject;
 			zombie_3_mission[location_RM] =  Resources.Load (zombie_array[14]) as GameObject;
 			zombie_4_mission[location_RM] =  Resources.Load (zombie_array[15]) as GameObject;
