@@ -64,9 +64,9 @@ namespace UnityEngine
 			}
 			for (; fixedTime + 0.02 <= time + 1e-6; fixedTime += 0.02)
 				foreach (Behaviour b in live)
-					if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) b.Call("FixedUpdate");
+					if (Ticks(b)) b.Call("FixedUpdate");
 			foreach (Behaviour b in live)
-				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) b.Call("Update");
+				if (Ticks(b)) b.Call("Update");
 
 			foreach (Timer t in invokes.Where(t => t.due <= time).ToList())
 			{
@@ -92,6 +92,9 @@ namespace UnityEngine
 			int frames = (int)Math.Ceiling(seconds / dt - 1e-4);
 			for (int i = 0; i < frames; i++) Step(dt);
 		}
+
+		/// A started behaviour that is still there, enabled and active gets FixedUpdate and Update.
+		static bool Ticks(Behaviour b) { return b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
 		static List<Behaviour> Live()
 		{
